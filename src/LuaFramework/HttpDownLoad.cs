@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+using UnityEngine;
+
+namespace LuaFramework
+{
+    public partial class HttpDownLoad
+    {
+        public bool isRunning = false;
+        private Thread thread;
+        public long FileLength = 0;
+        public long TotalLength = 0;
+        public void DownLoad(string url, string saveFile, Action callBack)
+        {
+            FileLength = 0;
+            TotalLength = 0;
+            isRunning = true;
+            thread = new Thread(new ThreadStart(() =>
+            {
+                var exTime = DateTime.Now;
+                string dir = Path.GetDirectoryName(saveFile);
+                if (!Directory.Exists(dir))
+                {
+                    Directory.CreateDirectory(dir);
+                }
+                try
+                {
+                    using (FileStream fs = File.OpenWrite(saveFile))
+                    {
+                        FileLength = fs.Length;
+                        TotalLength = GetLength(url);
+                        if (FileLength < TotalLength)
+                        {
+                            fs.Seek(FileLength, SeekOrigin.Begin);
+                            HttpWebRequest hr = WebRequest.Create(url) as HttpWebRequest;
+                            hr.AddRange((int)FileLength);
+                            Stream stream = hr.GetResponse().GetResponseStream();
+                            byte[] array = new byte[16384];
+                            var num = stream.Read(array, 0, array.Length);
+                            while (num > 0)
+                            {
+                                if (!isRunning) break;
+                                var now = DateTime.Now;
+                                var c = now - exTime;
+                                if (c.Seconds > 120) //超时
+                                {
+                                    HttpDownLoadManager.DownLoadError = true;
+                                    break;
+                                }
+                                fs.Write(array, 0, num);
+                                FileLength += num;
+                                num = stream.Read(array, 0, array.Length);
+                            }
+                            if (num <= 0 && FileLength < TotalLength && FileLength > 0) HttpDownLoadManager.DownLoadError = true;
+                            stream.Close();
+                            stream.Dispose();
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    HttpDownLoadManager.DownLoadError = true;
+                }
+                isRunning = false;
+                if (callBack != null && FileLength == TotalLength && FileLength > 0)
+                {
+                    callBack();
+                }
+            }));
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public void Close()
+        {
+            isRunning = false;
+        }
+    }
+}
