@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class DG_Tweening_DOTweenWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(DG.Tweening.DOTween), typeof(System.Object));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}

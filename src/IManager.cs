@@ -1,0 +1,6 @@
+/// <summary>
+/// 管理器接口
+/// </summary>
+public interface IManager
+{
+}

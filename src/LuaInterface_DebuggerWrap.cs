@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class LuaInterface_DebuggerWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(LuaInterface.Debugger), typeof(System.Object));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using LuaInterface;
+
+// Lua binding of ScrollRectHelper: no public members of its own.
+public class ScrollRectHelperWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(ScrollRectHelper), typeof(UnityEngine.MonoBehaviour), null);
+		L.RegFunction("__eq", new LuaCSFunction(ScrollRectHelperWrap.op_Equality));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int op_Equality(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			UnityEngine.Object obj = (UnityEngine.Object)ToLua.ToObject(L, 1);
+			UnityEngine.Object obj2 = (UnityEngine.Object)ToLua.ToObject(L, 2);
+			bool b = obj == obj2;
+			LuaDLL.lua_pushboolean(L, b);
+			result = 1;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e);
+		}
+		return result;
+	}
+}

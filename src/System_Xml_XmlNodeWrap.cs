@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class System_Xml_XmlNodeWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(System.Xml.XmlNode), typeof(System.Object));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}

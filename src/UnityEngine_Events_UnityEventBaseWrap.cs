@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_Events_UnityEventBaseWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Events.UnityEventBase), typeof(System.Object));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}

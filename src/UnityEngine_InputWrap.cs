@@ -1,0 +1,12 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_InputWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Input), typeof(System.Object));
+		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
+		L.EndClass();
+	}
+}
