@@ -5,12 +5,32 @@ using UnityEngine.EventSystems;
 namespace UnityEngine.UI
 {
     /// <summary>
-    /// Hands out the cells of a LoopScrollRect and takes them back.
+    /// Hands out the cells of a LoopScrollRect and takes them back: copies of the Resources prefab
+    /// prefabName, kept in a pool of idle cells. Set in the view as {"prefabName": "..."}.
     /// </summary>
-    public abstract class LoopScrollPrefabSource
+    [System.Serializable]
+    public class LoopScrollPrefabSource
     {
-        public abstract GameObject GetObject();
-        public abstract void ReturnObject(Transform trans);
+        public string prefabName;
+        private readonly Stack<GameObject> pool = new Stack<GameObject>();
+
+        public virtual GameObject GetObject()
+        {
+            while (pool.Count > 0)
+            {
+                GameObject go = pool.Pop();
+                if (go == null) continue;
+                go.SetActive(true);
+                return go;
+            }
+            return Object.Instantiate(Resources.Load<GameObject>(prefabName));
+        }
+
+        public virtual void ReturnObject(Transform trans)
+        {
+            trans.gameObject.SetActive(false);
+            pool.Push(trans.gameObject);
+        }
     }
 
     /// <summary>

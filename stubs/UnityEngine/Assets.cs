@@ -302,6 +302,18 @@ namespace UnityEngine
             if (t == typeof(bool)) return v.GetBoolean();
             if (t.IsPrimitive || t == typeof(decimal)) return System.Convert.ChangeType(v.GetDouble(), t, CultureInfo.InvariantCulture);
             if (v.ValueKind == JsonValueKind.Object && typeof(Object).IsAssignableFrom(t)) return Asset(v, "");
+            if (v.ValueKind == JsonValueKind.Object)
+            {
+                // A serializable plain class: a new instance with its members set.
+                object o = Activator.CreateInstance(t);
+                foreach (var p in v.EnumerateObject())
+                {
+                    MemberInfo m = FindMember(t, p.Name);
+                    if (m is FieldInfo f) f.SetValue(o, Convert(p.Value, f.FieldType, root));
+                    else if (m is PropertyInfo pi) pi.SetValue(o, Convert(p.Value, pi.PropertyType, root));
+                }
+                return o;
+            }
             if (v.ValueKind != JsonValueKind.Array) throw new NotSupportedException("cannot set a " + t.Name + " from " + v.GetRawText());
             var items = v.EnumerateArray().ToArray();
             float F(int i) => i < items.Length ? items[i].GetSingle() : 0;
