@@ -96,9 +96,8 @@ namespace LuaFramework
 		{
             if (loadingList.Count > 0)
             {
-                // The callback reads crtIndex when the tween ends, and by then the index has
-                // usually moved on, so the reset colour can land on the next image.
-                loadingList[crtIndex].DOColor(new Color(0.6f, 0.917f, 0.87f), 0.3f).OnComplete(() => {
+                int index = crtIndex;
+                loadingList[index].DOColor(new Color(0.6f, 0.917f, 0.87f), 0.3f).OnComplete(() => {
                     loadingList[crtIndex].color = new Color(0.89f, 0.97f, 0.96f);
                 });
                 yield return new WaitForSeconds(0.3f);

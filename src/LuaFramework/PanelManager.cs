@@ -31,7 +31,7 @@ namespace LuaFramework {
 
         public void CreatePanel(string abname, string name, LuaFunction func = null) {
             string panelName = name + "Panel";
-            if (Parent.Find(name) != null) {
+            if (Parent.Find(panelName) != null) {
                 return;
             }
     

@@ -32,7 +32,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (var g in roots.ToArray()) MarkDestroyed(g);
+            // As when the player quits: every object gets OnDisable/OnDestroy, so what they hold is released.
+            foreach (var g in roots.ToArray()) DestroyNow(g);
             foreach (var mb in behaviours) mb.destroyed = true;
             foreach (var o in pendingDestroy) o.destroyed = true;
             roots.Clear(); behaviours.Clear(); pendingDestroy.Clear(); coroutines.Clear();
