@@ -60,8 +60,9 @@ public class HttpLoading : MonoBehaviour {
 		{
 			// Each step tints the current image over 0.3 s and then sets it to the pale colour.
 			// The coroutine waits the same 0.3 s before moving on, and wraps after index 8.
-			loadingList[crtIndex].DOColor(new Color(0.6f,0.917f,0.87f), 0.3f).OnComplete(()=> {
-				loadingList[crtIndex].color = new Color(0.89f,0.97f,0.96f);
+			int index = crtIndex;
+			loadingList[index].DOColor(new Color(0.6f,0.917f,0.87f), 0.3f).OnComplete(()=> {
+				loadingList[index].color = new Color(0.89f,0.97f,0.96f);
 			});
 
 			yield return new WaitForSeconds(0.3f);

@@ -98,7 +98,7 @@ namespace LuaFramework
             {
                 int index = crtIndex;
                 loadingList[index].DOColor(new Color(0.6f, 0.917f, 0.87f), 0.3f).OnComplete(() => {
-                    loadingList[crtIndex].color = new Color(0.89f, 0.97f, 0.96f);
+                    loadingList[index].color = new Color(0.89f, 0.97f, 0.96f);
                 });
                 yield return new WaitForSeconds(0.3f);
                 crtIndex++;

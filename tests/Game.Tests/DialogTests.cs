@@ -57,7 +57,7 @@ public class DialogTests
         box.OnConfirmClick();                       // during the 0.6 s show tween: ignored
         Assert.Equal(0, ok);
         World.Seconds(0.7f);
-        box.OnConfirmClick();
+        box.Confirm_btn.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();  // the view wires it to OnConfirmClick
         Assert.Equal(1, ok);                        // at once
         World.Seconds(0.2f);
         Assert.True(box.gameObject.activeSelf);     // hidden only after the 0.3 s tween
@@ -69,7 +69,7 @@ public class DialogTests
         {
             box.showCSWarnBox("提示", "再试", false, null, null);
             World.Seconds(0.7f);
-            box.OnCloseClick();
+            box.transform.Find("show_view/Cancel_btn").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
             World.Seconds(0.4f);
             Assert.False(box.gameObject.activeSelf);
         }
@@ -149,7 +149,7 @@ public class DialogTests
         panel.showUpdateMsg("");
         Assert.Equal("发现新版本", panel.hint_msg.text);
         World.Seconds(0.7f);
-        panel.OnCloseClick();
+        panel.transform.Find("show_view/close_btn").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
         World.Seconds(0.2f);
         Assert.True(panel.gameObject.activeSelf);
         World.Seconds(0.2f);
