@@ -401,6 +401,7 @@ namespace LuaFramework
                         {
                             yield return new WaitForSeconds(1);
                         }
+                        yield break; // 确定回调已重新开始检测
                     }
                 }
                 else
