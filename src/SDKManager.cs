@@ -75,7 +75,7 @@ public class SDKManager : Manager
         // Does nothing if no login callback was ever stored.
         if (OnLoginSuccessCallback != null)
        {
-            DisPoseLuaFun(OnLoginSuccessCallback, code);
+            DisPoseLuaFun(ref OnLoginSuccessCallback, code);
         }
     }
 
@@ -157,7 +157,7 @@ public class SDKManager : Manager
 
     public void SendTextResult(string code)
     {
-        DisPoseLuaFun(SendTextCallback, code);
+        DisPoseLuaFun(ref SendTextCallback, code);
     }
 
 
@@ -212,7 +212,7 @@ public class SDKManager : Manager
 
     public void ShareToWx(string code)
     {
-        DisPoseLuaFun(ShareResultCallback, code);
+        DisPoseLuaFun(ref ShareResultCallback, code);
     }
 
 
@@ -239,7 +239,7 @@ public class SDKManager : Manager
     }
     public void ShareUrlResult(string code)
     {
-        DisPoseLuaFun(ShareurlCallback, code);
+        DisPoseLuaFun(ref ShareurlCallback, code);
     }
 
 
@@ -261,7 +261,7 @@ public class SDKManager : Manager
     /// <summary>
     /// 执行Lua方法
     /// </summary>
-    private void DisPoseLuaFun(LuaFunction fun, string code)
+    private void DisPoseLuaFun(ref LuaFunction fun, string code)
     {
         try
         {
@@ -638,7 +638,7 @@ public class SDKManager : Manager
     LuaFunction LocationSuccessCallback;
     public void GeDeresult(string code)
     {
-        DisPoseLuaFun(GetLocationCallback, code);
+        DisPoseLuaFun(ref GetLocationCallback, code);
     }
 
 
