@@ -20,14 +20,7 @@ static class Started
         lock (Host.Logs) Host.Logs.Clear();     // what follows is the test's own part
     }
 
-    public static LuaState Lua
-    {
-        get
-        {
-            var mgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
-            return mgr == null ? null : (LuaState)typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mgr);
-        }
-    }
+    public static LuaState Lua => World.Lua;
 
     public static ResourceManager Res => AppFacade.Instance.GetManager<ResourceManager>("ResourceManager");
 

@@ -33,14 +33,7 @@ end";
         return dir;
     }
 
-    public static LuaState Lua
-    {
-        get
-        {
-            var mgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
-            return mgr == null ? null : (LuaState)typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mgr);
-        }
-    }
+    public static LuaState Lua => World.Lua;
 
     public static string Calls => (string)Lua.GetFunction("Rec.Get").LazyCall()[0];
 

@@ -29,8 +29,7 @@ public class ServerTests : IDisposable
     static string Dialog() => GameObject.Find("Canvas") != null && WarnBoxPanel.Instance.gameObject.activeSelf ? WarnBoxPanel.Instance.warn_msg.text : "";
     static void NoExceptions() => Assert.False(Host.Logs.Any(l => Regex.IsMatch(l, @"^[\w.]+Exception: ")), string.Join("\n", Host.Logs));
 
-    static LuaState Lua() => (LuaState)typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance)
-        .GetValue(AppFacade.Instance.GetManager<LuaManager>("LuaManager"));
+    static LuaState Lua() => World.Lua;
 
     // A Lua module of the test's own: each named function appends "name args..." to the global `calls`.
     static void Record(string module, params string[] functions)

@@ -10,17 +10,12 @@ using Xunit;
 // The start (scene "Start": Global, the GameStartUp screen, SDKManager), its login screen and Main's exit/pause.
 public class StartTests
 {
-    static LuaState Lua => (LuaState)typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance)
-        .GetValue(AppFacade.Instance.GetManager<LuaManager>("LuaManager"));
+    static LuaState Lua => World.Lua;
     static GameStartUp Screen => GameStartUp.Instance;
     static GameObject Loading => Screen.transform.Find("LoadingPanel/Load").gameObject;
     static string CallLog => Lua["CallLog"] as string ?? "";
 
-    static bool LuaUp()
-    {
-        var mgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
-        return mgr != null && typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mgr) != null;
-    }
+    static bool LuaUp() => World.Lua != null;
 
     // Starts the program as the example does (dir: the persistent-data folder of an earlier start) and runs
     // frames until Lua is up; 'login' runs on until the screen has taken Lua's ready flag. 'state': the package

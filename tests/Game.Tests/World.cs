@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using LuaFramework;
+using LuaInterface;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -22,6 +25,16 @@ public static class World
         Host.PersistentDataPath = dir;
         if (scene != null) SceneManager.LoadScene(scene);
         return dir;
+    }
+
+    /// <summary>The LuaManager's state once the program has started Lua (null before).</summary>
+    public static LuaState Lua
+    {
+        get
+        {
+            var mgr = AppFacade.Instance.GetManager<LuaManager>("LuaManager");
+            return mgr == null ? null : (LuaState)typeof(LuaManager).GetField("lua", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(mgr);
+        }
     }
 
     /// <summary>Runs n frames.</summary>
