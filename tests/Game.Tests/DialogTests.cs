@@ -12,11 +12,8 @@ static class Started
 {
     public static void Up(bool debugLog = false)
     {
-        string dir = World.Fresh("Start");
         // The game's debug switch: with debug.txt Util logs (ResourceManager's "LoadFile::>>").
-        if (debugLog) File.WriteAllText(Path.Combine(dir, "debug.txt"), "");
-        Assert.True(World.Until(() => Lua != null));
-        World.Frames(1);
+        World.StartUp(() => { if (debugLog) File.WriteAllText(Path.Combine(Host.PersistentDataPath, "debug.txt"), ""); });
         lock (Host.Logs) Host.Logs.Clear();     // what follows is the test's own part
     }
 

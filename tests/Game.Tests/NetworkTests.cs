@@ -11,8 +11,7 @@ public class NetworkTests
     // the LuaManager, from the data folder's lua path as the game's own scripts are loaded).
     static NetworkManager StartWithRecorder()
     {
-        World.Fresh("Start");
-        Assert.True(World.Until(() => Host.Logs.Contains("Sudoku===OnInitialize")));
+        World.StartUp();
         File.WriteAllText(Util.DataPath + "lua/NetRecord.lua", @"
             local got = {}
             function Network.OnSocket(code, buf)
@@ -69,8 +68,7 @@ public class NetworkTests
     [Fact]
     public void SocketPanelShowsSlowRequestsHeartbeatAndTimingList()
     {
-        World.Fresh("Start");
-        Assert.True(World.Until(() => Host.Logs.Contains("Sudoku===OnInitialize")));
+        World.StartUp();
         var p = WarnShowSocketPanel.Instance;
         var t = p.showTextList;
         World.Frames(1);

@@ -25,10 +25,7 @@ end";
 
     public static string Up(System.Action before = null)
     {
-        string dir = World.Fresh("Start");
-        before?.Invoke();
-        Assert.True(World.Until(() => Lua != null));
-        World.Frames(1);
+        string dir = World.StartUp(before);
         Lua.DoString(Recorder);
         return dir;
     }

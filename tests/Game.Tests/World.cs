@@ -27,6 +27,19 @@ public static class World
         return dir;
     }
 
+    /// <summary>
+    /// Fresh world started from the Start scene as the example starts it ('before' runs first), with
+    /// frames until the program has started Lua.
+    /// </summary>
+    public static string StartUp(Action before = null)
+    {
+        string dir = Fresh("Start");
+        before?.Invoke();
+        Xunit.Assert.True(Until(() => Lua != null), "Lua did not start");
+        Frames(1);
+        return dir;
+    }
+
     /// <summary>The LuaManager's state once the program has started Lua (null before).</summary>
     public static LuaState Lua
     {
