@@ -225,6 +225,8 @@ public class WarnBoxPanel : MonoBehaviour
     /// </summary>
     public void Show()
     {
+        // A closing tween still running ends here, so its SetActive(false) cannot hide the new dialog.
+        show_view.transform.DOKill(true);
         // While the network-error message is on screen, a new Show skips the grow tween. The check
         // sees the old text, because callers call Show before setting the new text.
         if (m_instance.gameObject.activeSelf)

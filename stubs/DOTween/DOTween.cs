@@ -89,6 +89,18 @@ namespace DG.Tweening
             return t;
         }
 
+        // Removes the tweens of target; complete runs each to its end value and its OnComplete first.
+        internal static int Kill(UnityEngine.Object target, bool complete)
+        {
+            var found = tweens.FindAll(t => t.target == target);
+            foreach (var t in found)
+            {
+                tweens.Remove(t);
+                if (complete) t.Step(t.duration);
+            }
+            return found.Count;
+        }
+
         static void Update(float dt)
         {
             foreach (var t in tweens.ToArray())
@@ -110,6 +122,8 @@ namespace DG.Tweening
 
         public static Tweener DOScale(this Transform target, float endValue, float duration) =>
             target.DOScale(new Vector3(endValue, endValue, endValue), duration);
+
+        public static int DOKill(this Component target, bool complete = false) => DOTween.Kill(target, complete);
 
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false)
         {

@@ -66,6 +66,17 @@ public class DialogTests
         Assert.Equal(1, cancel);
         Assert.Equal(1, ok);
 
+        // A dialog shown while the last one closes stays on screen.
+        box.showCSWarnBox("提示", "一", true, null, null);
+        World.Seconds(0.7f);
+        box.Confirm_btn.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+        box.showCSWarnBox("提示", "二", true, null, null);
+        World.Seconds(1);
+        Assert.True(box.gameObject.activeSelf);
+        Assert.Equal("二", box.warn_msg.text);
+        box.Confirm_btn.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+        World.Seconds(0.4f);
+
         // Lua form: the stored Lua function runs after the hide tween.
         Started.Lua.DoString("WarnRec = {} function WarnRec.OnOk(p) WarnRec.arg = p end");
         WarnBoxPanel.showWarnBox("提示", "Lua", true, "WarnRec", "OnOk", "p1");

@@ -103,8 +103,13 @@ public class ServerTests : IDisposable
 
         MapUpdateHosts(server);
         server.Fail = true;
-        Confirm();
+        var box = WarnBoxPanel.Instance;
+        Assert.True(box.WarnBtn.activeSelf && !box.Confirm_btn.activeSelf && !box.Retry.activeSelf);
+        World.Seconds(0.7f);
+        box.WarnBtn.GetComponent<Button>().onClick.Invoke();   // the network dialog's shown button retries
         Assert.True(World.Until(() => Dialog().StartsWith("获取更新列表失败")));
+        World.Seconds(1.5f);
+        Assert.StartsWith("获取更新列表失败", Dialog());          // stays until it is answered
         server.Fail = false;
         Confirm();
         Assert.True(World.Until(LoginShown));
