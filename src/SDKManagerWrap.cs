@@ -1,7 +1,7 @@
 using System;
 using LuaInterface;
 
-// Lua binding of SDKManager: 64 methods, 2 fields/properties.
+// Lua binding of SDKManager: 65 methods, 2 fields/properties.
 public class SDKManagerWrap
 {
 	public static void Register(LuaState L)
@@ -40,6 +40,7 @@ public class SDKManagerWrap
 		L.RegFunction("SetCertificationDeviceInfo", new LuaCSFunction(SDKManagerWrap.SetCertificationDeviceInfo));
 		L.RegFunction("GetSplashInfo", new LuaCSFunction(SDKManagerWrap.GetSplashInfo));
 		L.RegFunction("SplashInfo", new LuaCSFunction(SDKManagerWrap.SplashInfo));
+		L.RegFunction("InitAds", new LuaCSFunction(SDKManagerWrap.InitAds));
 		L.RegFunction("ShowAD", new LuaCSFunction(SDKManagerWrap.ShowAD));
 		L.RegFunction("ShowKaiPingAD", new LuaCSFunction(SDKManagerWrap.ShowKaiPingAD));
 		L.RegFunction("DatePicker", new LuaCSFunction(SDKManagerWrap.DatePicker));
@@ -794,6 +795,27 @@ public class SDKManagerWrap
 			SDKManager sDKManager = (SDKManager)ToLua.CheckObject<SDKManager>(L, 1);
 			string id = ToLua.CheckString(L, 2);
 			sDKManager.SplashInfo(id);
+			result = 0;
+		}
+		catch (Exception e)
+		{
+			result = LuaDLL.toluaL_exception(L, e);
+		}
+		return result;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int InitAds(IntPtr L)
+	{
+		int result;
+		try
+		{
+			ToLua.CheckArgsCount(L, 4);
+			SDKManager sDKManager = (SDKManager)ToLua.CheckObject<SDKManager>(L, 1);
+			int[] ADIDs = (int[])ToLua.CheckObject(L, 2, typeof(int[]));
+			string[] ADAPPID = (string[])ToLua.CheckObject(L, 3, typeof(string[]));
+			string[][] ADPOSID = (string[][])ToLua.CheckObject(L, 4, typeof(string[][]));
+			sDKManager.InitAds(ADIDs, ADAPPID, ADPOSID);
 			result = 0;
 		}
 		catch (Exception e)

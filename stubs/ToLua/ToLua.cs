@@ -32,6 +32,14 @@ namespace LuaInterface
                 case double d: l.PushNumber(d); return;
                 case decimal m: l.PushNumber((double)m); return;
                 case LuaBaseRef r: r.PushSelf(L); return;
+                case UnityEngine.Vector3 v:
+                    l.NewTable();
+                    foreach (var (k, x) in new[] { ("x", v.x), ("y", v.y), ("z", v.z) })
+                    {
+                        l.PushNumber(x);
+                        LuaDLL.RawSetField(L, -2, k);
+                    }
+                    return;
                 default: LuaState.Get(L).PushUserObject(L, o); return;
             }
         }
@@ -150,7 +158,8 @@ namespace LuaInterface
             if (u == typeof(LuaTable)) return CheckLuaTable(L, pos);
             if (typeof(Delegate).IsAssignableFrom(u) && lt == LuaType.Function) return CheckDelegate(u, L, pos);
             if (u == typeof(UnityEngine.Vector2) && lt == LuaType.Table) return ToVector2(L, pos);
-            if (u == typeof(object[]) && lt == LuaType.Table) return CheckObjectArray(L, pos);
+            if (u == typeof(UnityEngine.Vector3) && lt == LuaType.Table) return ToVector3(L, pos);
+            if (u.IsArray && lt == LuaType.Table) return CheckArray(L, pos, u.GetElementType());
             if (TryGetObject(L, pos, out object o) && (o == null ? !u.IsValueType : u.IsInstanceOfType(o))) return o;
             throw LuaDLL.ArgError(L, pos, u.FullName);
         }
@@ -176,20 +185,24 @@ namespace LuaInterface
             var l = S(L);
             var lt = l.Type(pos);
             if (lt <= LuaType.Nil) return null;
-            if (lt == LuaType.Table)
-            {
-                pos = l.AbsIndex(pos);
-                var arr = new object[(int)l.RawLen(pos)];
-                for (int i = 0; i < arr.Length; i++)
-                {
-                    l.RawGetInteger(pos, i + 1);
-                    arr[i] = ToObject(L, -1);
-                    l.Pop(1);
-                }
-                return arr;
-            }
+            if (lt == LuaType.Table) return (object[])CheckArray(L, pos, typeof(object));
             if (TryGetObject(L, pos, out object o) && o is object[] a) return a;
             throw LuaDLL.ArgError(L, pos, "object[]");
+        }
+
+        // The sequence of the table at pos as an array of e, each element converted as an argument of type e.
+        static Array CheckArray(IntPtr L, int pos, Type e)
+        {
+            var l = S(L);
+            pos = l.AbsIndex(pos);
+            var arr = Array.CreateInstance(e, (int)l.RawLen(pos));
+            for (int i = 0; i < arr.Length; i++)
+            {
+                l.RawGetInteger(pos, i + 1);
+                try { arr.SetValue(CheckValue(L, -1, e), i); }
+                finally { l.Pop(1); }
+            }
+            return arr;
         }
 
         public static UnityEngine.Vector2 ToVector2(IntPtr L, int pos)
@@ -205,6 +218,22 @@ namespace LuaInterface
                 return v;
             }
             return TryGetObject(L, pos, out object o) && o is UnityEngine.Vector2 w ? w : default;
+        }
+
+        public static UnityEngine.Vector3 ToVector3(IntPtr L, int pos)
+        {
+            var l = S(L);
+            if (l.Type(pos) == LuaType.Table)
+            {
+                pos = l.AbsIndex(pos);
+                LuaDLL.RawGetField(L, pos, "x");
+                LuaDLL.RawGetField(L, pos, "y");
+                LuaDLL.RawGetField(L, pos, "z");
+                var v = new UnityEngine.Vector3((float)l.ToNumber(-3), (float)l.ToNumber(-2), (float)l.ToNumber(-1));
+                l.Pop(3);
+                return v;
+            }
+            return TryGetObject(L, pos, out object o) && o is UnityEngine.Vector3 w ? w : default;
         }
 
         public static int op_ToString(IntPtr L)
