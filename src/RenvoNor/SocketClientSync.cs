@@ -11,7 +11,8 @@ namespace RenvoNor
     /// <summary>
     /// Game socket. A packet is a 2-byte big-endian body length, then the body: a 2-byte message id
     /// and the message. Connecting and reading run on a background thread; what arrives waits in a
-    /// queue until Tick (main thread) hands it to NetworkManager.AddEvent.
+    /// queue until Tick (main thread) hands it to NetworkManager.AddEvent. The id of each message
+    /// sent and handed on goes to the socket timing panel when one is present.
     /// </summary>
     public class SocketClientSync
     {
@@ -63,6 +64,8 @@ namespace RenvoNor
             try
             {
                 c.GetStream().Write(packet, 0, packet.Length);
+                if (WarnShowSocketPanel.m_instance != null && body.Length >= 2)
+                    WarnShowSocketPanel.m_instance.setAddSandID(body[0] << 8 | body[1]);
             }
             catch (Exception)
             {
@@ -75,6 +78,8 @@ namespace RenvoNor
             KeyValuePair<int, byte[]> e;
             while (events.TryDequeue(out e))
             {
+                if (e.Value != null && WarnShowSocketPanel.m_instance != null)
+                    WarnShowSocketPanel.m_instance.setAddReturnSocket(e.Key);
                 NetworkManager.AddEvent(e.Key, e.Value == null ? new ByteBuffer() : new ByteBuffer(e.Value));
             }
         }

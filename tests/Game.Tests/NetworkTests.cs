@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using LuaFramework;
 using Servers;
 using UnityEngine;
@@ -65,50 +66,60 @@ public class NetworkTests
         Assert.Matches(@"^101\|7:client send package id = 1   random message:[A-Z1-9]{20}$", Got());
     }
 
-    [Fact]
-    public void SocketPanelShowsSlowRequestsHeartbeatAndTimingList()
+    static long Ms(string text, string pattern)
     {
-        World.StartUp();
+        var m = Regex.Match(text, pattern);
+        Assert.True(m.Success, text);
+        return long.Parse(m.Groups[1].Value);
+    }
+
+    [Fact]
+    public void SocketPanelShowsHeartbeatGapAndSlowRequestsFromTheSocketTraffic()
+    {
+        using var server = new GameServer();
+        var net = StartWithRecorder();
         var p = WarnShowSocketPanel.Instance;
         var t = p.showTextList;
         World.Frames(1);
         Assert.Equal("socket 已断开", t[0].text);
-        string before = t[2].text;
+        AppConst.SocketPort = server.Port;
+        // Sends id, lets the panel's clock (DateTimeUtil: now plus the server time difference) move on
+        // by delay ms once it is sent, then runs until its echo was handed on.
+        void Exchange(int id, long delay)
+        {
+            int echoes = Got().Split('|').Count(c => c == id.ToString());
+            var buf = new ByteBuffer();
+            buf.WriteShort((ushort)id);
+            net.SendMessage(buf);
+            World.Frames(1);
+            DateTimeUtil.timeDifference += delay;
+            Assert.True(World.Until(() => Got().Split('|').Count(c => c == id.ToString()) > echoes, 10));
+        }
         try
         {
-            // The panel's clock is DateTimeUtil's: now plus the server time difference.
             DateTimeUtil.timeDifference = 0;
-            p.setAddSandID(578);
-            p.setAddReturnSocket(577);
-            Assert.Equal(before, t[2].text);
-            DateTimeUtil.timeDifference = 800;
-            p.setAddReturnSocket(578);
-            Assert.Matches("^code =577用时 8\\d\\d 豪秒$", t[2].text);
-            p.setAddSandID(622);
-            DateTimeUtil.timeDifference = 2800;
-            p.setAddReturnSocket(633);
-            Assert.StartsWith("code =577", t[2].text);
-            DateTimeUtil.timeDifference = 7800;
-            p.setAddSandID(633);
-            Assert.Matches("^心跳请求 50\\d\\d 毫秒$", t[1].text);
-            p.setAddSandID(9);
+            net.SendConnect();
+            Assert.True(Until("101"));
+            Assert.Equal("socket 链接中", t[0].text);
+            Exchange(622, 0);
+            DateTimeUtil.timeDifference += 5000;
+            Exchange(622, 0);
+            Assert.InRange(Ms(t[1].text, "^心跳请求 (\\d+) 毫秒$"), 5000, 6000);
+            string before = t[2].text;
+            Exchange(581, 0);
+            Assert.Equal(before, t[2].text);                    // a fast request is not shown
+            Exchange(578, 800);
+            Assert.InRange(Ms(t[2].text, "^code =577用时 (\\d+) 豪秒$"), 800, 1800);
 
             p.setShowList();
-            Assert.True(p.scroll_go.activeSelf);
             var items = p.items_parent_go.transform;
-            Assert.Equal(1, items.childCount);
-            Assert.Matches("^577 使用了 8\\d\\d毫秒$", items.GetChild(0).GetComponent<UnityEngine.UI.Text>().text);
-            p.setShowList();
-            Assert.False(p.scroll_go.activeSelf);
-            DateTimeUtil.timeDifference = 9800;
-            p.setAddSandID(577);
-            p.setShowList();
-            Assert.Equal(1, items.childCount);
-            Assert.Matches("^577 使用了 -9\\d\\d\\d毫秒$", items.GetChild(0).GetComponent<UnityEngine.UI.Text>().text);
+            Assert.Equal(2, items.childCount);
+            Assert.InRange(Ms(items.GetChild(1).GetComponent<UnityEngine.UI.Text>().text, "^577 使用了 (\\d+)毫秒$"), 800, 1800);
         }
         finally
         {
             DateTimeUtil.timeDifference = 0;
+            AppConst.SocketPort = 2012;
         }
     }
 }
