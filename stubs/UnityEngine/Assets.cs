@@ -35,7 +35,8 @@ namespace UnityEngine
             AssetBundle.open.Clear();
         }
 
-        // path (no extension) under Resources/: .json → GameObject template, .png/.jpg → Texture2D, other → TextAsset.
+        // path (no extension) under Resources/: .json → GameObject template (or a {"type": ...} placeholder), .png/.jpg →
+        // Texture2D, other → TextAsset.
         public static Object Load(string path)
         {
             if (cache.TryGetValue(path, out var o) && o) return o;
@@ -48,7 +49,7 @@ namespace UnityEngine
             var bytes = File.ReadAllBytes(file);
             o = Path.GetExtension(file).ToLowerInvariant() switch
             {
-                ".json" => Views.Build(Views.Parse(bytes), stem),
+                ".json" => Views.Asset(Views.Parse(bytes), stem),
                 ".png" or ".jpg" or ".jpeg" => Views.Image(bytes),
                 _ => new TextAsset(bytes),
             };

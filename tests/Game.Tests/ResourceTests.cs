@@ -44,6 +44,22 @@ public class ResourceTests
     }
 
     [Fact]
+    public void FarmCamerasGetTheAnimalRenderTexturesThatRawImagesShow()
+    {
+        Started.Up();
+        Started.Res.LoadSceneSync("Farm", "Farm");
+        World.Seconds(1);
+        Assert.Equal("Farm", Scene);
+        var image = new GameObject("PetImage", typeof(RectTransform), typeof(RawImage)).GetComponent<RawImage>();
+        Started.Lua["PetImage"] = image.transform;
+        Started.Lua.DoString("local res = LuaFramework.LuaHelper.GetResManager() res:SetCameraTexture() res:SetAnimalRawImage(PetImage, 'PetShow')");
+        var textures = new[] { "AnimalCamera", "PetFightCamera", "PetShowCamera/CameraRotateCtrl/GameObject/PetCamera" }
+            .Select(p => GameObject.Find(p).GetComponent<Camera>().targetTexture).ToArray();
+        Assert.Equal(new[] { "Animal", "PetFight", "PetShow" }, textures.Select(t => t.name));
+        Assert.Same(textures[2], image.texture);
+    }
+
+    [Fact]
     public void ResourceManagerLoadsBundlesAssetsTablesSpritesAndMaterials()
     {
         Started.Up(debugLog: true);
