@@ -80,6 +80,8 @@ public class ServerTests : IDisposable
         server.Files["lua/Logic/Extra.lua"] = Encoding.UTF8.GetBytes("Extra = 1\n");
 
         Assert.True(World.Until(LoginShown, 30));
+        // The slower of the two parallel checks may still be on its way when the login shows.
+        Assert.True(World.Until(() => { lock (server) return server.Received.Count(r => r.Path == "/sudo_update.jsp") == 4; }));
 
         var updates = server.Received.Where(r => r.Path == "/sudo_update.jsp").ToList();
         Assert.Equal(new[] { "0", "0", "5", "5" }, updates.Select(r => r.Form["version"]).OrderBy(v => v));

@@ -1,3 +1,5 @@
+// Stand-in for the LoopScrollRect UI library (namespace UnityEngine.UI; an outside package the game imports, registered by
+// LuaBinder): the looping scroll list, its prefab source and data source, as the scroll cells use them.
 using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
