@@ -211,13 +211,18 @@ namespace LuaInterface
             if (l.Type(pos) == LuaType.Table)
             {
                 pos = l.AbsIndex(pos);
-                LuaDLL.RawGetField(L, pos, "x");
-                LuaDLL.RawGetField(L, pos, "y");
-                var v = new UnityEngine.Vector2((float)l.ToNumber(-2), (float)l.ToNumber(-1));
-                l.Pop(2);
-                return v;
+                return new UnityEngine.Vector2(Field(L, pos, "x"), Field(L, pos, "y"));
             }
             return TryGetObject(L, pos, out object o) && o is UnityEngine.Vector2 w ? w : default;
+        }
+
+        // Number field k of the table at the absolute index pos.
+        static float Field(IntPtr L, int pos, string k)
+        {
+            LuaDLL.RawGetField(L, pos, k);
+            float f = (float)S(L).ToNumber(-1);
+            S(L).Pop(1);
+            return f;
         }
 
         public static UnityEngine.Vector3 ToVector3(IntPtr L, int pos)
@@ -226,12 +231,7 @@ namespace LuaInterface
             if (l.Type(pos) == LuaType.Table)
             {
                 pos = l.AbsIndex(pos);
-                LuaDLL.RawGetField(L, pos, "x");
-                LuaDLL.RawGetField(L, pos, "y");
-                LuaDLL.RawGetField(L, pos, "z");
-                var v = new UnityEngine.Vector3((float)l.ToNumber(-3), (float)l.ToNumber(-2), (float)l.ToNumber(-1));
-                l.Pop(3);
-                return v;
+                return new UnityEngine.Vector3(Field(L, pos, "x"), Field(L, pos, "y"), Field(L, pos, "z"));
             }
             return TryGetObject(L, pos, out object o) && o is UnityEngine.Vector3 w ? w : default;
         }
