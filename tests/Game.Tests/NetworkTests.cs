@@ -87,13 +87,14 @@ public class NetworkTests
         // by delay ms once it is sent, then runs until its echo was handed on.
         void Exchange(int id, long delay)
         {
-            int echoes = Got().Split('|').Count(c => c == id.ToString());
+            int Echoes() => Got().Split('|').Count(c => c == id.ToString());
+            int echoes = Echoes();
             var buf = new ByteBuffer();
             buf.WriteShort((ushort)id);
             net.SendMessage(buf);
             World.Frames(1);
             DateTimeUtil.timeDifference += delay;
-            Assert.True(World.Until(() => Got().Split('|').Count(c => c == id.ToString()) > echoes, 10));
+            Assert.True(World.Until(() => Echoes() > echoes, 10));
         }
         try
         {
