@@ -89,7 +89,7 @@ public class CertificationUtil
             form.AddField("gameId", _gameFlag);
             form.AddField("token", PlayerPrefs.GetString("sy_sudoku_token"));
             form.AddField("deviceId", _deviceID);
-            UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "getAuthStatus?", form);
+            using UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "getAuthStatus?", form);
             request.timeout = 3;
             yield return request.SendWebRequest();
 
@@ -101,7 +101,8 @@ public class CertificationUtil
             else
             {
                 Debug.Log("request.downloadHandler.text===" + request.downloadHandler.text);
-                Dictionary<string, object> responseInfo = (Dictionary<string, object>)MiniJson.JsonDecode(request.downloadHandler.text);
+                Dictionary<string, object> responseInfo = MiniJson.JsonDecode(request.downloadHandler.text) as Dictionary<string, object>;
+                if (responseInfo == null) break;    //不是JSON应答（如错误页）
                 if ((long)responseInfo["errorCode"] == 0)
                 {               //获取成功
                     string uid = (string)responseInfo["uid"];
@@ -144,7 +145,7 @@ public class CertificationUtil
             form.AddField("deviceId", _deviceID);
             form.AddField("token", PlayerPrefs.GetString("sy_sudoku_token"));
             form.AddField("type", _identityType);
-            UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "authentication", form);
+            using UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "authentication", form);
             request.timeout = 3;
             yield return request.SendWebRequest();
 
@@ -157,7 +158,8 @@ public class CertificationUtil
             else
             {
                 Debug.Log("request=======downloadHandler========" + request.downloadHandler.text);
-                Dictionary<string, object> responseInfo = (Dictionary<string, object>)MiniJson.JsonDecode(request.downloadHandler.text);
+                Dictionary<string, object> responseInfo = MiniJson.JsonDecode(request.downloadHandler.text) as Dictionary<string, object>;
+                if (responseInfo == null) break;    //不是JSON应答（如错误页）
                 if ((long)responseInfo["errorCode"] == 0)
                 {               //认证请求发送成功
                     string uid = (string)responseInfo["uid"];
@@ -205,7 +207,7 @@ public class CertificationUtil
             form.AddField("reqTime", 100);
             form.AddField("token", PlayerPrefs.GetString("sy_sudoku_token"));
             form.AddField("deviceId", _deviceID);
-            UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "timeRemain?", form);
+            using UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "timeRemain?", form);
             request.timeout = 3;
             yield return request.SendWebRequest();
 
@@ -217,7 +219,8 @@ public class CertificationUtil
             else
             {
                 Debug.Log("request.downloadHandler.text====>" + request.downloadHandler.text);
-                Dictionary<string, object> responseInfo = (Dictionary<string, object>)MiniJson.JsonDecode(request.downloadHandler.text);
+                Dictionary<string, object> responseInfo = MiniJson.JsonDecode(request.downloadHandler.text) as Dictionary<string, object>;
+                if (responseInfo == null) break;    //不是JSON应答（如错误页）
                 string deviceId = (string)responseInfo["deviceId"];
                 int returnTime = (int)(long)responseInfo["returnTime"];
                 string result = (string)responseInfo["result"];
@@ -253,7 +256,7 @@ public class CertificationUtil
             Debug.Log("_idCardInfo======="+_idCardInfo.Length);
             Debug.Log("_handleCardInfo======="+_handleCardInfo.Length);
 
-            UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "checkphoto?", form);
+            using UnityWebRequest request = UnityWebRequest.Post(CertificationUrl[0] + "checkphoto?", form);
             request.timeout = 3;
             yield return request.SendWebRequest();
 
@@ -265,7 +268,8 @@ public class CertificationUtil
             else
             {
                 Debug.Log("request.downloadHandler.text====>" + request.downloadHandler.text);
-                Dictionary<string, object> responseInfo = (Dictionary<string, object>)MiniJson.JsonDecode(request.downloadHandler.text);
+                Dictionary<string, object> responseInfo = MiniJson.JsonDecode(request.downloadHandler.text) as Dictionary<string, object>;
+                if (responseInfo == null) break;    //不是JSON应答（如错误页）
                 string photoRes = (string)responseInfo["result"];
                 _certificationStatus = (int)(long)responseInfo["status"];
                 Util.CallMethod("CertificationModel", "ManualAuditResult", photoRes);

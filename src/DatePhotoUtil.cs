@@ -55,9 +55,11 @@ public class DatePhotoUtil : MonoBehaviour {
 
 	IEnumerator LoadTexture(string path)
 	{
-		WWW www = new WWW(path);  
+		using WWW www = new WWW(path);  
 		yield return www;
+		if (!string.IsNullOrEmpty(www.error)) yield break;   //图片不存在或读取失败
 
+		Destroy(texture);   //上一张照片
 		texture=www.texture;
 
 		SetShowPhotoToImage(showPhotoImg);

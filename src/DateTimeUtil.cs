@@ -116,7 +116,7 @@ public class DateTimeUtil
     {
         DateTime start = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0));
         DateTime date = start.AddSeconds(time);
-        string[] split = date.ToString("d").Split('/');
+        string[] split = date.ToString("M/d", System.Globalization.CultureInfo.InvariantCulture).Split('/');
         return split[0] + "月" + split[1] + "日";
     }
     public static string showTimeWeek(int time)
@@ -284,7 +284,7 @@ public class DateTimeUtil
 
         long time = _time;
         int seconds = 0;
-        seconds = (int)time / 60;
+        seconds = (int)time;
         int minute = 0;
         minute = seconds / 60;
         seconds = seconds % 60;

@@ -90,7 +90,7 @@ public class HttpLoading : MonoBehaviour {
 			StartCoroutine(LoadingAnim());
 		}
 		else {
-			StopCoroutine(LoadingAnim());
+			StopAllCoroutines();
 		}
 	}
 

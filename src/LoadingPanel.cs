@@ -58,6 +58,8 @@ public class LoadingPanel : MonoBehaviour {
 
     void LateUpdate()
     {
+        // Without the "Loading" scene no load was started, so there is nothing to show.
+        if (operation == null) return;
         targetValue = operation.progress;
 
         if (operation.progress >= 0.9f)

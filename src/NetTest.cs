@@ -78,7 +78,7 @@ public class NetTest : MonoBehaviour
         // 20 random characters from CharArray follow the package id.
         for (int j = 0; j < 20; j++)
         {
-            int random = UnityEngine.Random.Range(0, CharArray.Length - 1);
+            int random = UnityEngine.Random.Range(0, CharArray.Length);
             sb.Append(CharArray[random]);
         }
 

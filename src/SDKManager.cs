@@ -289,7 +289,7 @@ public class SDKManager : Manager
             AndroidJavaClass jcls = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
             JO = jcls.GetStatic<AndroidJavaObject>("currentActivity");
         }
-        byte[] bytes = tex2D.EncodeToJPG();
+        byte[] bytes = tex2D.EncodeToPNG();
         // Success is reported to Lua straight after the bytes go to the native ScanFile, without
         // waiting for a result from it.
         JO.Call("ScanFile", fileName, bytes);
@@ -316,7 +316,7 @@ public class SDKManager : Manager
     IEnumerator LoadTexture(string path)
     {
         Debug.Log("Certification===显示图片加载中。。。");
-        WWW www = new WWW(path);
+        using WWW www = new WWW(path);
         yield return www;
         Debug.Log("Certification======图片加载完毕，通知lua改变图片");
 

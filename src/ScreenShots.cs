@@ -190,7 +190,7 @@ public class ScreenShots : MonoBehaviour
     IEnumerator PostReq(string headUrl)
     {
         // headUrl is a local file path, since the file scheme is added here.
-        WWW headData = new WWW("file://" + headUrl);
+        using WWW headData = new WWW("file://" + headUrl);
         yield return headData;
 
         // On failure the script gets false here and luaFun is cleared. The capture below still
@@ -221,7 +221,7 @@ public class ScreenShots : MonoBehaviour
         // before the read.
         RenderTexture.active = renderTexture;
         Texture2D texture2D = new Texture2D(((int)rect2.width), ((int)rect2.height), TextureFormat.RGB24, false);
-        texture2D.ReadPixels(new Rect(0f, 0f, rect2.width, rect2.height), 0, 0);
+        texture2D.ReadPixels(new Rect(0f, 0f, (int)rect2.width, (int)rect2.height), 0, 0);
         texture2D.Apply();
         // Unbind before Destroy so neither the camera nor the active target is left pointing at
         // the freed texture.
@@ -230,6 +230,7 @@ public class ScreenShots : MonoBehaviour
         Destroy(renderTexture);
 
         byte[] bytes = texture2D.EncodeToPNG();
+        Destroy(texture2D);
         // Every capture overwrites this same file.
         string strPath = Util.DataPath + "AppShare/AppShare.png";
         Util.CreatFile(bytes, strPath);
@@ -251,15 +252,16 @@ public class ScreenShots : MonoBehaviour
         
         
         // name must be a full URL including its scheme, because no prefix is added.
-        WWW www = new WWW(name);//本地路径
+        using WWW www = new WWW(name);//本地路径
         yield return www;
 
         if (string.IsNullOrEmpty(www.error))
         {
-            Texture2D texture2d = new Texture2D(www.texture.width, www.texture.height);
+            // LoadImageIntoTexture sizes the texture to the image.
+            Texture2D texture2d = new Texture2D(2, 2);
             www.LoadImageIntoTexture(texture2d);
             // Pivot at the bottom-left corner.
-            transform.Find("Canvas/ShareIcon").GetComponent<Image>().sprite = Sprite.Create(texture2d, new Rect(0, 0, www.texture.width, www.texture.height), Vector2.zero);
+            transform.Find("Canvas/ShareIcon").GetComponent<Image>().sprite = Sprite.Create(texture2d, new Rect(0, 0, texture2d.width, texture2d.height), Vector2.zero);
             string strPath = Util.DataPath + "AppShare/AppShareIcon.png";
             // Saves the downloaded bytes as they are, without re-encoding. On error nothing is
             // saved and no caller is told.

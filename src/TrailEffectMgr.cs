@@ -119,18 +119,24 @@ public class TrailEffectMgr :MonoBehaviour
 			_effectList[index].lerpTime = 0f;
 			_effectList[index].speed = speed;
 			_effectList[index].isFirst = false;
+			// A reused effect may still be in its arrival tweens: they stop, and the star is restored.
+			_effectList[index]._starImage.transform.DOKill();
+			_effectList[index]._starImage.DOKill();
+			_effectList[index]._starImage.transform.localScale = Vector3.one;
+			_effectList[index]._starImage.color = Color.white;
 		}
 	}
 
 	/// <summary>
-	/// Returns the first inactive effect. If all are active, it returns the index found last time
-	/// (0 at first), and that effect's flight restarts.
+	/// Returns the first effect not in flight (a new flight is still hidden until its first move).
+	/// If all are in flight, it returns the index found last time (0 at first), and that effect's
+	/// flight restarts.
 	/// </summary>
 	public int GetAvailableEffect()
 	{
 		for (int i = 0; i < _effectList.Count; i++)
 		{
-			if (!_effectList[i].effectGo.activeSelf)
+			if (!_effectList[i]._isCreateEffect)
 			{
 				_index = i;
 				break;
@@ -179,7 +185,9 @@ public class TrailEffectMgr :MonoBehaviour
         // Waits out the scale tween before telling Lua to set the Bezier value.
         yield return new WaitForSeconds(0.3f);
         SetTrailEffectShowOrNot(index, false);
-		_effectList[index].isFirst = true;
+		// An effect reused meanwhile has a new flight that has not arrived yet: its isFirst stays false.
+		if (_effectList[index].lerpTime >= 1)
+			_effectList[index].isFirst = true;
     }
 	public void SetTrailEffectShowOrNot(int index, bool show)
 	{

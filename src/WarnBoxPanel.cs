@@ -183,8 +183,8 @@ public class WarnBoxPanel : MonoBehaviour
     /// </summary>
     public void OnConfirmClick()
     {
-        // Only the confirm callback is cleared here; a stored cancel callback stays for a later
-        // dialog.
+        // Confirm runs and clears its callback, and the cancel callback is dropped without
+        // running, so neither carries over to a later dialog.
         if (is_animation)
         {
             return;
@@ -192,6 +192,7 @@ public class WarnBoxPanel : MonoBehaviour
         // ok_btn_action runs right away, while the Lua target, if set, runs only after the 0.3 s
         // tween.
         Hide(true);
+        cancel_btn_action = null;
         if (ok_btn_action != null)
         {
             ok_btn_action();
@@ -208,9 +209,10 @@ public class WarnBoxPanel : MonoBehaviour
         {
             return;
         }
-        // Closing also passes true, so a stored Lua target is called, and the confirm callback
-        // stays stored.
+        // Closing also passes true, so a stored Lua target is called; it runs the cancel callback
+        // and drops the confirm callback, as cancel does.
         Hide(true);
+        ok_btn_action = null;
         if (cancel_btn_action != null)
         {
             cancel_btn_action();
@@ -257,12 +259,13 @@ public class WarnBoxPanel : MonoBehaviour
         show_view.transform.DOScale(new Vector3(0, 0, 1), 0.3f).SetEase(Ease.InBack).OnComplete(() =>
         {
             is_animation = false;
-            // Calls Lua only when _ok is true and a module name is stored. The names are never
-            // cleared, so a later ok with no new Lua setup calls them again.
+            // Calls Lua only when _ok is true and a module name is stored. The name is cleared on
+            // every hide, so a later dialog with no new Lua setup calls nothing.
             if (_ok && !string.IsNullOrEmpty(warn_lua_name))
             {
                 Util.CallMethod(warn_lua_name, warn_lua_function, warn_lua_parameter);
             }
+            warn_lua_name = null;
             m_instance.gameObject.SetActive(false);
         });
     }

@@ -23,6 +23,7 @@ namespace Servers
         public int Port { get; private set; }
         public string Root => "http://127.0.0.1:" + Port;
         public int Drop { get; set; }   // the next Drop requests are cut off unanswered (a network error)
+        public int ErrorPages { get; set; }   // the next ErrorPages requests get a 500 HTML error page
         public List<Request> Received { get; } = new List<Request>();
 
         public HttpServer Start()
@@ -66,12 +67,14 @@ namespace Servers
                     byte[] body = new byte[int.Parse(headers.GetValueOrDefault("Content-Length", "0"))];
                     stream.ReadExactly(body);
                     ReadForm(r, headers.GetValueOrDefault("Content-Type", ""), body);
+                    bool errorPage;
                     lock (this)
                     {
                         Received.Add(r);
                         if (Drop > 0) { Drop--; return; }
+                        errorPage = ErrorPages > 0 && ErrorPages-- > 0;
                     }
-                    var (status, answer) = Answer(r);
+                    var (status, answer) = errorPage ? ErrorPage : Answer(r);
                     byte[] top = Encoding.ASCII.GetBytes($"HTTP/1.1 {status} {(status < 300 ? "OK" : "Error")}\r\nContent-Length: {answer.Length}\r\nConnection: close\r\n\r\n");
                     stream.Write(top);
                     if (r.Method != "HEAD") stream.Write(answer);
@@ -81,6 +84,8 @@ namespace Servers
         }
 
         protected abstract (int status, byte[] body) Answer(Request r);
+
+        protected static (int, byte[]) ErrorPage => (500, Encoding.ASCII.GetBytes("<html><body><h1>500 Internal Server Error</h1></body></html>"));
 
         protected static (int, byte[]) Json(object value) => (200, JsonSerializer.SerializeToUtf8Bytes(value));
 

@@ -54,17 +54,23 @@ public class DialogTests
         World.Seconds(0.2f);
         Assert.False(box.gameObject.activeSelf);
 
-        // Confirm left the cancel callback stored; cancel runs it once and drops it.
-        for (int i = 0; i < 2; i++)
+        // After the tween, a click on a button of the view; then its hide tween.
+        void Click(string button)
         {
-            box.showCSWarnBox("提示", "再试", false, null, null);
             World.Seconds(0.7f);
-            box.transform.Find("show_view/Cancel_btn").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            box.transform.Find("show_view/" + button).GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
             World.Seconds(0.4f);
             Assert.False(box.gameObject.activeSelf);
         }
-        Assert.Equal(1, cancel);
-        Assert.Equal(1, ok);
+        // Confirm dropped the cancel callback; close runs the cancel callback and drops the confirm
+        // one: no callback runs again for a later dialog that passes none.
+        box.showCSWarnBox("提示", "再试", false, null, null);
+        Click("Cancel_btn");
+        box.showCSWarnBox("提示", "关闭", true, () => ok++, () => cancel++);
+        Click("Quite");
+        box.showCSWarnBox("提示", "再试", true, null, null);
+        Click("Confirm_btn");
+        Assert.Equal((1, 1), (ok, cancel));
 
         // A dialog shown while the last one closes stays on screen.
         box.showCSWarnBox("提示", "一", true, null, null);
@@ -85,6 +91,10 @@ public class DialogTests
         Assert.Null(Started.Lua["WarnRec.arg"]);
         World.Seconds(0.4f);
         Assert.Equal("p1", Started.Lua["WarnRec.arg"]);
+        Started.Lua.DoString("WarnRec.arg = nil");
+        box.showCSWarnBox("提示", "C#", true, null, null);
+        Click("Confirm_btn");
+        Assert.Null(Started.Lua["WarnRec.arg"]);                // the Lua function is not called again
         Assert.DoesNotContain(Host.Logs, l => l.Contains("Exception"));
 
         box.showWarnBoxInternet("提示", "网络", false, null, null);

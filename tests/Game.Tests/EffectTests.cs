@@ -84,7 +84,22 @@ public class EffectTests
         Assert.All(Stars(), s => Assert.False(s.activeSelf));                   // nothing moves while the guide is skipped
         AppConst.skipGuide = false;
         World.Seconds(0.6f);
-        Assert.Equal(3, Booted.Calls.Split(' ').Count(c => c == "SoduPlayCtrl.SliderShake()"));
+        int Shakes() => Booted.Calls.Split(' ').Count(c => c == "SoduPlayCtrl.SliderShake()");
+        Assert.Equal(3, Shakes());
+
+        // Both stars are arriving: a new flight restarts one of them, which flies on and arrives.
+        Vector3 far = new Vector3(30, 0, 0), farther = new Vector3(40, 0, 0);
+        pm.CreateTrailEffect(1, a, mid, far);
+        World.Seconds(1.2f);
+        Assert.Contains(Stars(), s => s.activeSelf && s.transform.position == far);
+        Assert.Equal(4, Shakes());
+        World.Seconds(1);
+        Assert.All(Stars(), s => Assert.False(s.activeSelf));
+        // Two flights made in one frame take the two idle stars.
+        pm.CreateTrailEffect(2, a, mid, far);
+        pm.CreateTrailEffect(2, a, mid, farther);
+        World.Seconds(0.55f);
+        Assert.Equal(new[] { far, farther }, Stars().Where(s => s.activeSelf).Select(s => s.transform.position).OrderBy(p => p.x));
 
         var fx = pm.Add("Effect", "Star");
         Assert.True(fx.activeSelf && fx.transform.parent == Camera.main.transform && fx.transform.localPosition == Vector3.zero);

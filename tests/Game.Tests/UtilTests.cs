@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -31,6 +32,15 @@ public class UtilTests
         Assert.Equal(new[] { "00:00", "00:05", "01:05", "62:05", "1500:00" }, Array.ConvertAll(t, DateTimeUtil.showMinuteSecondString));
         Assert.Equal(new[] { "0秒", "5秒", "1分05秒", "1小时02分", "1天1小时" }, Array.ConvertAll(t, DateTimeUtil.showSurplusTimeString));
         Assert.Equal(new[] { "0秒", "5秒", "1分", "1时", "1天" }, Array.ConvertAll(t, DateTimeUtil.ShowSimpleTimeString));
+        Assert.Equal("1:30", DateTimeUtil.ShowSplitTime(90));
+
+        // Month and day whatever the device's short date looks like.
+        var culture = CultureInfo.CurrentCulture;
+        var yearFirst = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        yearFirst.DateTimeFormat.ShortDatePattern = "yyyy-M-d";
+        CultureInfo.CurrentCulture = yearFirst;
+        try { Assert.Equal("7月5日", DateTimeUtil.showTimeDate((int)new DateTimeOffset(2024, 7, 5, 12, 0, 0, TimeSpan.Zero).ToUnixTimeSeconds())); }
+        finally { CultureInfo.CurrentCulture = culture; }
 
         Assert.Equal("abc...", DateTimeUtil.CutString("abcdef", 3, true));
         Assert.Equal("abc", DateTimeUtil.CutString("abcdef", 3, false));
@@ -85,5 +95,37 @@ public class UtilTests
 
         ZipUtils.UnZipFile(Path.Combine(dir, "none.zip"), outDir);
         Assert.Contains("没找到该文件 ： " + Path.Combine(dir, "none.zip"), Host.Logs);
+
+        // A folder entry, an empty file, and a streamed entry whose size follows its data.
+        using (var s = new ZipOutputStream(new Unseekable(File.Create(zip))))
+        {
+            s.PutNextEntry(new ZipEntry("dir/"));
+            s.PutNextEntry(new ZipEntry("dir/empty.txt"));
+            s.PutNextEntry(new ZipEntry("c.txt"));
+            s.Write("streamed"u8);
+        }
+        ZipUtils.UnZipFile(zip, outDir);
+        Assert.Equal(2, ZipUtils.TotalCount);
+        Assert.True(SpinWait.SpinUntil(() => ZipUtils.NowCount == ZipUtils.TotalCount, 5000));
+        Assert.Equal("", File.ReadAllText(Path.Combine(outDir, "dir", "empty.txt")));
+        Assert.Equal("streamed", File.ReadAllText(Path.Combine(outDir, "c.txt")));
+    }
+
+    // A file written front to back only, as a streamed archive is: entries carry their sizes after their data.
+    class Unseekable : Stream
+    {
+        readonly Stream inner;
+        public Unseekable(Stream inner) => this.inner = inner;
+        public override bool CanRead => false;
+        public override bool CanSeek => false;
+        public override bool CanWrite => true;
+        public override long Length => throw new NotSupportedException();
+        public override long Position { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public override void Flush() => inner.Flush();
+        public override int Read(byte[] buffer, int offset, int count) => throw new NotSupportedException();
+        public override long Seek(long offset, SeekOrigin origin) => throw new NotSupportedException();
+        public override void SetLength(long value) => throw new NotSupportedException();
+        public override void Write(byte[] buffer, int offset, int count) => inner.Write(buffer, offset, count);
+        protected override void Dispose(bool disposing) { if (disposing) inner.Dispose(); base.Dispose(disposing); }
     }
 }
