@@ -108,12 +108,14 @@ namespace LuaFramework
         /// <summary>
         /// 删除已经上传的打点数据
         /// </summary>
-        public void RefreshData(List<object> strList)
+        /// <param name="sentList"> 上传的打点（为空时不限）：之后添加的同名打点不删除 </param>
+        public void RefreshData(List<object> strList, List<Dictionary<string, object>> sentList = null)
         {
             // 有一个就删除
             for (int i = dataList.Count-1; i>=0; i--)
             {
                 Dictionary<string, object> item = dataList[i];
+                if (sentList != null && !sentList.Contains(item)) continue;
                 for(int j=0; j< strList.Count; j++)
                 {
                     if (item.ContainsKey("a"))
@@ -142,8 +144,8 @@ namespace LuaFramework
             basicDataDic["oaid"] = (string)result["oaid"];
             basicDataDic["os"] = (string)result["os"];
             basicDataDic["brand"] = (string)result["brand"];
-            // This cast expects the decoded list to already be typed as dictionaries.
-            basicDataDic["data"] = (List<Dictionary<string, object>>)result["data"];
+            // The decoder gives a list of objects; each point in it is a dictionary.
+            basicDataDic["data"] = ((List<object>)result["data"]).ConvertAll(item => (Dictionary<string, object>)item);
         }
 
         /// <summary>
@@ -169,7 +171,8 @@ namespace LuaFramework
                 form.AddField("info", dataStr);
                 Debug.Log("CheckPoint-=-发送打点信息=======" + dataStr);
 
-                UnityWebRequest request = UnityWebRequest.Post(checkPointUrl, form);
+                List<Dictionary<string, object>> sentList = new List<Dictionary<string, object>>(dataList);
+                using UnityWebRequest request = UnityWebRequest.Post(checkPointUrl, form);
                 request.timeout = 3;
                 yield return request.SendWebRequest();
 
@@ -181,13 +184,13 @@ namespace LuaFramework
                 else
                 {
                     Debug.Log("CheckPoint==打点数据返回===" + request.downloadHandler.text);
-                    Dictionary<string, object> result = (Dictionary<string, object>)UnityEngine.Purchasing.MiniJson.JsonDecode(request.downloadHandler.text);
-                    // The server reply must hold "status" and "data"; on status 200, "data" lists
-                    // the point names to drop locally.
-                    if ((int)(long)result["status"] == 200)
+                    Dictionary<string, object> result = UnityEngine.Purchasing.MiniJson.JsonDecode(request.downloadHandler.text) as Dictionary<string, object>;
+                    // A JSON reply must hold "status" and "data"; on status 200, "data" lists the
+                    // point names to drop locally, among the points this upload sent.
+                    if (result != null && (int)(long)result["status"] == 200)
                     {
                         List<object> deletItem = (List<object>)result["data"];
-                        RefreshData(deletItem);
+                        RefreshData(deletItem, sentList);
                     }
                     break;
                 }

@@ -68,7 +68,7 @@ namespace LuaFramework
 		{
 			if (BitConverter.IsLittleEndian)
 			{
-				return swapByteOrder((int)value);
+				return BitConverter.Int32BitsToSingle(swapByteOrder(BitConverter.SingleToInt32Bits(value)));
 			}
 			else
 			{

@@ -66,7 +66,7 @@ namespace LuaFramework
 
 
             Debug.Log("Init======检查更新资源====");
-            cpm.AddPointData("A2", 0, "", true);
+            cpm?.AddPointData("A2", 0, "", true);
 
 
             CheckExtractResource(); //释放资源
@@ -193,7 +193,7 @@ namespace LuaFramework
 
             PlayerPrefs.SetString("renvonor_Sudoku_Vec", Application.version);
 
-            cpm.AddPointData("A3", 0, "", true);
+            cpm?.AddPointData("A3", 0, "", true);
 
             yield return new WaitForEndOfFrame();
             StartCoroutine(OnCheckRemainRes(false));
@@ -276,6 +276,7 @@ namespace LuaFramework
         /// </summary>
         void Update()
         {
+            HttpDownLoadManager.Update();
             if (DownLoader == null) return;
         }
         private int failContIndex = 0;
@@ -386,7 +387,7 @@ namespace LuaFramework
                     {
                         failContIndex = 0;
                         bool needWaiting = true;
-                        cpm.AddPointData("B1", 0, "", true);
+                        cpm?.AddPointData("B1", 0, "", true);
                         WarnBoxPanel.Instance.showWarnBoxInternet("提示", "连接到服务器出错,请检查您的网络,点击确定重试.给您带来的不便,敬请谅解."
                             , false, () => {
                                 checkVec.Dispose();
@@ -416,7 +417,7 @@ namespace LuaFramework
             {
                 dicInfo = MiniJson.JsonDecode(upDateInfo) as Dictionary<string, object>;
                 upDateInfo = "";
-                cpm.AddPointData("A4", 0, "", true);
+                cpm?.AddPointData("A4", 0, "", true);
             }
             
             long result = (long)dicInfo["result"];
@@ -452,7 +453,7 @@ namespace LuaFramework
             {
                 PlayerPrefs.SetInt("ServiceShowAd", 1);
                 Util.InitPackageState();
-                cpm.AddPointData("A5", 0, "", true);
+                cpm?.AddPointData("A5", 0, "", true);
             }
             try
             {
@@ -476,7 +477,7 @@ namespace LuaFramework
 
             if (result==1)
             {
-                cpm.AddPointData("B2", 0, "", true);
+                cpm?.AddPointData("B2", 0, "", true);
                 if (is_updatares)
                 {
                     StartCoroutine(OnExtractResource());//通过用户总是是否改变进行书否资源解压 用来允许后台更新资源但是等下次游戏重启的时候才会新解压
@@ -489,7 +490,7 @@ namespace LuaFramework
             }
             else if (result == 3)
             {
-                cpm.AddPointData("B3", 0, "", true);
+                cpm?.AddPointData("B3", 0, "", true);
                 GameStartUp.Instance.ExigenStop(2, url, versionresult.ToString());
             }
             else
@@ -509,13 +510,13 @@ namespace LuaFramework
                     www = UnityWebRequest.Get(listUrl);
 
                     yield return www.SendWebRequest();
-                    if (!www.isNetworkError && www.downloadHandler.data.Length >= 1)
+                    if (!www.isNetworkError && !www.isHttpError && www.downloadHandler.data.Length >= 1)
                     {
                         break;
                     }
                     else
                     {
-                        cpm.AddPointData("B4", 0, "", true);
+                        cpm?.AddPointData("B4", 0, "", true);
                         Debug.Log("Url连接失败==================" + www.error);
                         www.Dispose();
                         bool needWaiting = true;
@@ -544,6 +545,7 @@ namespace LuaFramework
 
 
                 string filesText = www.downloadHandler.text;
+                www.Dispose();
                 Debug.Log("Update==========" + filesText);
 
                 string[] files = filesText.Split('\n');
@@ -606,7 +608,7 @@ namespace LuaFramework
 
                 do
                 {
-
+                    yield return null;
                 }
                 while (HttpDownLoadManager.CompletedTasks < HttpDownLoadManager.TotalTasks);
                 Debug.Log("Sudoku===完成资源更新");
@@ -751,6 +753,7 @@ namespace LuaFramework
                 Update1 = Update1State.ConnectionSuc;
                 upDateInfo = checkVec.downloadHandler.text;
             }
+            checkVec.Dispose();
 
         }
 
@@ -775,6 +778,7 @@ namespace LuaFramework
                 Update2 = Update2State.ConnectionSuc;
                 upDateInfo = checkVeca.downloadHandler.text;
             }
+            checkVeca.Dispose();
         }
        
     }

@@ -36,7 +36,7 @@ namespace LuaFramework
                             fs.Seek(FileLength, SeekOrigin.Begin);
                             HttpWebRequest hr = WebRequest.Create(url) as HttpWebRequest;
                             hr.AddRange((int)FileLength);
-                            Stream stream = hr.GetResponse().GetResponseStream();
+                            using Stream stream = hr.GetResponse().GetResponseStream();
                             byte[] array = new byte[16384];
                             var num = stream.Read(array, 0, array.Length);
                             while (num > 0)
@@ -44,7 +44,7 @@ namespace LuaFramework
                                 if (!isRunning) break;
                                 var now = DateTime.Now;
                                 var c = now - exTime;
-                                if (c.Seconds > 120) //超时
+                                if (c.TotalSeconds > 120) //超时
                                 {
                                     HttpDownLoadManager.DownLoadError = true;
                                     break;

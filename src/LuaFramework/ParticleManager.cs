@@ -35,7 +35,8 @@ namespace LuaFramework {
 
 
             // The prefab is loaded from Resources under "package/id".
-            GameObject asset = (GameObject)Instantiate(Resources.Load(package + "/" + id));
+            UnityEngine.Object prefab = Resources.Load(package + "/" + id);
+            GameObject asset = prefab == null ? null : (GameObject)Instantiate(prefab);
 
 
             if (asset != null) {

@@ -306,9 +306,10 @@ namespace LuaFramework {
 
         void OnDestroy() {
       
-            // Only the shared bundle is unloaded here. The manifest and XML caches are only
-            // dereferenced.
+            // The shared bundle and the bundles cached by LoadAssetBundle are unloaded here. The
+            // manifest and XML caches are only dereferenced.
             if (shared != null) shared.Unload(true);
+            if (bundles != null) foreach (AssetBundle ab in bundles.Values) ab.Unload(true);
           
             if (manifest != null)
             {

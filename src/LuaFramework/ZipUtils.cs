@@ -88,10 +88,11 @@ namespace LuaFramework
                 //只用于获取压缩包里面有多少个文件数据的
                 using (ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = new ICSharpCode.SharpZipLib.Zip.ZipFile(zipPath))
                 {
-                    // Counters are reset before any work is queued. TotalCount includes directory
-                    // entries.
+                    // Counters are reset before any work is queued. TotalCount counts the file
+                    // entries only, since directory entries are never saved or counted.
                     NowCount = 0;
-                    TotalCount = (int)zipFile.Count;
+                    TotalCount = 0;
+                    foreach (ZipEntry entry in zipFile) if (entry.IsFile) TotalCount++;
                 }
 
                 using (ZipInputStream s = new ZipInputStream(File.OpenRead(zipPath)))
@@ -118,15 +119,14 @@ namespace LuaFramework
                         // Directory entries have an empty file name and only create folders.
                         if (fileName != String.Empty)//不为空的时候保存
                         {
-                            byte[] data = new byte[theEntry.Size];
-                            // A zero-length entry reads 0 bytes, so it is neither written nor
-                            // counted.
-                            if (s.Read(data, 0, data.Length) > 0)//如果存在数据
-                            {
-                                // The write happens later on a pool thread; this method returns
-                                // before files are on disk.
-                                ThreadPool.QueueUserWorkItem(new WaitCallback(SaveFile), new object[] { source, data });
-                            }
+                            // Read to the end of the entry, since a streamed entry's size (-1) is known only
+                            // after its data. A zero-length entry is written as an empty file.
+                            MemoryStream entryData = new MemoryStream();
+                            s.CopyTo(entryData);
+                            byte[] data = entryData.ToArray();
+                            // The write happens later on a pool thread; this method returns
+                            // before files are on disk.
+                            ThreadPool.QueueUserWorkItem(new WaitCallback(SaveFile), new object[] { source, data });
                         }
                     }
                     // At this point all entries are queued but not necessarily written; compare

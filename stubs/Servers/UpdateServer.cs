@@ -12,7 +12,8 @@ namespace Servers
         public int Version { get; set; } = 1;
         public int Result { get; set; }          // 0: by the rule (sent version older than Version → 2, hot update; else 1)
         public int VersionType { get; set; }
-        public bool Fail { get; set; }           // files.txt answers 500 with no body
+        public bool Fail { get; set; }           // files.txt answers a 500 error page
+        public string Missing { get; set; }      // a listed file that answers 404
         public Dictionary<string, byte[]> Files { get; } = new Dictionary<string, byte[]>();   // path → content
         public string Ads { get; set; } = "{\"parallel_jobs\":2,\"ads\":[{\"id\":1,\"ecpm\":1.5,\"request_max\":3,\"request_interval\":30}]}";
         public string Url => Root + "/sudoku";
@@ -36,11 +37,11 @@ namespace Servers
             string path = r.Path.Substring(prefix.Length);
             if (path == "files.txt")
             {
-                if (Fail) return (500, Array.Empty<byte>());
+                if (Fail) return ErrorPage;
                 var lines = Files.Select(f => f.Key + "|" + Convert.ToHexStringLower(MD5.HashData(f.Value)));
                 return (200, Encoding.UTF8.GetBytes(string.Join("\n", lines)));
             }
-            if (!Files.TryGetValue(path, out byte[] data)) return (404, Array.Empty<byte>());
+            if (path == Missing || !Files.TryGetValue(path, out byte[] data)) return (404, Array.Empty<byte>());
             if (r.Range == null || !r.Range.StartsWith("bytes=")) return (200, data);
             int from = int.Parse(r.Range.Substring(6).TrimEnd('-'));
             return (206, data[from..]);

@@ -104,7 +104,7 @@ public class ServerTests : IDisposable
         Assert.Contains(" failContIndex2", Host.Logs);
 
         MapUpdateHosts(server);
-        server.Fail = true;
+        server.Fail = true;   // files.txt answers an error page
         var box = WarnBoxPanel.Instance;
         Assert.True(box.WarnBtn.activeSelf && !box.Confirm_btn.activeSelf && !box.Retry.activeSelf);
         World.Seconds(0.7f);
@@ -118,6 +118,19 @@ public class ServerTests : IDisposable
         Assert.Equal("Extra = 1\n", File.ReadAllText(Util.DataPath + "lua/Logic/Extra.lua"));
         Assert.Equal("1.2", PlayerPrefs.GetString("renvonor_Sudoku_Vec"));
         NoExceptions();
+    }
+
+    [Fact]
+    public void HotUpdateDownloadFailureShowsItsDialogAndQuits()
+    {
+        using var server = StartMobile(3);
+        MapUpdateHosts(server);
+        server.Files["lua/Logic/Extra.lua"] = Encoding.UTF8.GetBytes("Extra = 1\n");
+        server.Missing = "lua/Logic/Extra.lua";
+        Assert.True(World.Until(() => Dialog().StartsWith("下载更新文件失败"), 30));
+        Confirm();
+        Assert.True(Host.QuitRequested);
+        Assert.False(LoginShown());
     }
 
     [Fact]
@@ -159,10 +172,11 @@ public class ServerTests : IDisposable
         SDKManager.m_instance.SetBrand("Pixel");
         World.Frames(1);   // past 1.5 s already: uploads now
         cpm.AddPointData("C2", 0, "4G");   // after the upload was sent: not acknowledged
+        cpm.AddPointData("C1", 0, "5G");   // nor a point of the same name as one sent
         // frames of 1 ms: the answer comes long before the next upload is due
         var end = DateTime.UtcNow.AddSeconds(10);
         while ((server.Received.Count == 0 || Queued(dir).Contains("A1")) && DateTime.UtcNow < end) { Host.Frame(0.001f); Thread.Sleep(1); }
-        Assert.Equal(new[] { "C2" }, Queued(dir));
+        Assert.Equal(new[] { "C2", "C1" }, Queued(dir));
         using (var info = JsonDocument.Parse(server.Received[0].Form["info"]))
             Assert.Equal("Pixel", info.RootElement.GetProperty("brand").GetString());
         var sent = Points(server.Received[0].Form["info"]);
@@ -183,9 +197,10 @@ public class ServerTests : IDisposable
         Assert.Single(server.Received);
         Assert.True(World.Until(() => server.Received.Count == 2));
         sent = Points(server.Received[1].Form["info"]);
-        Assert.Equal(new[] { "C2", "A1" }, Names(sent).Take(2));
+        Assert.Equal(new[] { "C2", "C1", "A1" }, Names(sent).Take(3));
         Assert.Equal(t, sent[0].GetProperty("t").GetInt64());
         Assert.Equal("4G", sent[0].GetProperty("net").GetString());
+        LuaHelper.GetCheckPointManager().StringConvertJson(File.ReadAllText(dir + "/point.txt"));   // a saved queue reads back
         NoExceptions();
     }
 
@@ -226,8 +241,13 @@ public class ServerTests : IDisposable
         Assert.Equal(new byte[] { 1, 2, 3 }, server.Received[5].Files["idImage"]);
         Assert.Equal(1, CertificationUtil.CertificationStatus);
 
-        Host.ClearHostMap();   // the server unreachable: four tries, then the fallback
+        server.ErrorPages = 1;   // an error page, not JSON: the fallback
         PlayerPrefs.SetInt("cert_remainTime", 0);
+        Lua().DoString("calls = '' CertificationUtil.RemainTimeReq()");
+        Assert.True(World.Until(() => Calls().Length == 1));
+        Assert.Equal("ReqTimeResult 1 10", Calls()[0]);
+
+        Host.ClearHostMap();   // the server unreachable: four tries, then the fallback
         Lua().DoString("calls = '' CertificationUtil.RemainTimeReq()");
         Assert.True(World.Until(() => Calls().Length == 1));
         Assert.Equal("ReqTimeResult 1 10", Calls()[0]);

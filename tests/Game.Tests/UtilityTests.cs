@@ -16,6 +16,7 @@ public class UtilityTests
         Assert.Equal(0x0807060504030201L, Converter.GetBigEndian(0x0102030405060708L));
         double d = 1.5;
         Assert.Equal(BitConverter.GetBytes(d).Reverse().ToArray(), BitConverter.GetBytes(Converter.GetBigEndian(d)));
+        Assert.Equal(BitConverter.GetBytes(1.5f).Reverse().ToArray(), BitConverter.GetBytes(Converter.GetBigEndian(1.5f)));
         Assert.Equal(0x01020304, Converter.GetLittleEndian(0x01020304));
         Assert.Equal(d, Converter.GetLittleEndian(d));
     }
