@@ -72,7 +72,8 @@ namespace Servers
                     {
                         Received.Add(r);
                         if (Drop > 0) { Drop--; return; }
-                        errorPage = ErrorPages > 0 && ErrorPages-- > 0;
+                        errorPage = ErrorPages > 0;
+                        if (errorPage) ErrorPages--;
                     }
                     var (status, answer) = errorPage ? ErrorPage : Answer(r);
                     byte[] top = Encoding.ASCII.GetBytes($"HTTP/1.1 {status} {(status < 300 ? "OK" : "Error")}\r\nContent-Length: {answer.Length}\r\nConnection: close\r\n\r\n");

@@ -222,11 +222,16 @@ public class ServerTests : IDisposable
         Assert.Equal(new[] { "42", "3", "Li", "110101201001011234", "dev1", "0" }, new[] { "uid", "gameId", "name", "idNum", "deviceId", "type" }.Select(k => auth.Form[k]));
         Assert.True(CertificationUtil.IsTeenageCertify());
 
+        // Runs a Lua call that answers through CertificationModel once, and gives that answer.
+        string AnswerTo(string call)
+        {
+            Lua().DoString("calls = '' " + call);
+            Assert.True(World.Until(() => Calls().Length == 1));
+            return Calls()[0];
+        }
         PlayerPrefs.SetInt("cert_remainTime", 0);
         server.Drop = 2;   // two network errors, then the answer
-        Lua().DoString("calls = '' CertificationUtil.RemainTimeReq()");
-        Assert.True(World.Until(() => Calls().Length == 1));
-        Assert.Equal("ReqTimeResult 1 90", Calls()[0]);
+        Assert.Equal("ReqTimeResult 1 90", AnswerTo("CertificationUtil.RemainTimeReq()"));
         Assert.Equal(5, server.Received.Count);
         PlayerPrefs.SetInt("cert_remainTime", 30);
         Lua().DoString("CertificationUtil.RemainTimeReq()");
@@ -235,22 +240,16 @@ public class ServerTests : IDisposable
 
         CertificationUtil._idCardInfo = new byte[] { 1, 2, 3 };
         CertificationUtil._handleCardInfo = new byte[] { 4, 5 };
-        Lua().DoString("calls = '' CertificationUtil.BirthInfo = '2000-05-06' CertificationUtil.ManualAuditReq()");
-        Assert.True(World.Until(() => Calls().Length == 1));
-        Assert.Equal("ManualAuditResult 1", Calls()[0]);
+        Assert.Equal("ManualAuditResult 1", AnswerTo("CertificationUtil.BirthInfo = '2000-05-06' CertificationUtil.ManualAuditReq()"));
         Assert.Equal(new byte[] { 1, 2, 3 }, server.Received[5].Files["idImage"]);
         Assert.Equal(1, CertificationUtil.CertificationStatus);
 
         server.ErrorPages = 1;   // an error page, not JSON: the fallback
         PlayerPrefs.SetInt("cert_remainTime", 0);
-        Lua().DoString("calls = '' CertificationUtil.RemainTimeReq()");
-        Assert.True(World.Until(() => Calls().Length == 1));
-        Assert.Equal("ReqTimeResult 1 10", Calls()[0]);
+        Assert.Equal("ReqTimeResult 1 10", AnswerTo("CertificationUtil.RemainTimeReq()"));
 
         Host.ClearHostMap();   // the server unreachable: four tries, then the fallback
-        Lua().DoString("calls = '' CertificationUtil.RemainTimeReq()");
-        Assert.True(World.Until(() => Calls().Length == 1));
-        Assert.Equal("ReqTimeResult 1 10", Calls()[0]);
+        Assert.Equal("ReqTimeResult 1 10", AnswerTo("CertificationUtil.RemainTimeReq()"));
         NoExceptions();
     }
 
