@@ -38,7 +38,7 @@ namespace LuaFramework {
             GameObject prefab = ResManager.LoadAsset<GameObject>(abname, panelName);
             if (prefab == null) { return; }
 
-            GameObject go = GameObject.Instantiate(prefab) as GameObject;
+            GameObject go = GameObject.Instantiate(prefab);
             go.name = panelName;
             go.layer = LayerMask.NameToLayer("Default");
             go.transform.SetParent(Parent);
@@ -95,9 +95,6 @@ namespace LuaFramework {
 
 
             
-            Rect r = rect.rect;
-            Transform t = rect;
-            Vector2 vec = new Vector2(Screen.width * 0.5f + t.localPosition.x - r.width * 0.5f, Screen.height * 0.5f + t.localPosition.y - r.height * 0.5f);
             Texture2D texture = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
             texture.ReadPixels(new Rect(0, 0, Screen.width, Screen.height), 0, 0);
             texture.Apply();

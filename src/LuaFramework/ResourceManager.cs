@@ -21,7 +21,7 @@ namespace LuaFramework {
 
         private string[] m_Variants = { }; 
         public void Initialize() { 
-            byte[] stream = null;
+            byte[] bytes = null;
             string AssetbundlePath = string.Empty;
        
             bundles = new Dictionary<string, AssetBundle>();
@@ -37,8 +37,8 @@ namespace LuaFramework {
             }
             else
             {
-                stream = File.ReadAllBytes(AssetbundlePath);
-                assetbundle = AssetBundle.LoadFromMemory(stream);
+                bytes = File.ReadAllBytes(AssetbundlePath);
+                assetbundle = AssetBundle.LoadFromMemory(bytes);
             }
            
             manifest = assetbundle.LoadAsset("AssetBundleManifest") as AssetBundleManifest;
@@ -109,14 +109,12 @@ namespace LuaFramework {
                 // indices need not match.
                 if (assetobj != null) { result.Add(assetobj); } 
             }
-            if (func != null) func.Call<object>((object)result.ToArray());  
+            if (func != null) func.Call<object>(result.ToArray());  
         }
 
         public GameObject LoadResourcePrefab(string path)
         {
-            var assetobj = Resources.Load(path) as GameObject;
-
-            return assetobj;
+            return Resources.Load(path) as GameObject;
         }
 
         public void LoadScene(string abName, string sceneName, LuaFunction func = null)
@@ -392,8 +390,8 @@ namespace LuaFramework {
 
         public void SetAnimalRawImage(Transform go,string rawImageName)
         {
-            Texture comMat = Resources.Load<Texture>("Animal/" + rawImageName);
-            go.GetComponent<RawImage>().texture = comMat;
+            Texture texture = Resources.Load<Texture>("Animal/" + rawImageName);
+            go.GetComponent<RawImage>().texture = texture;
         }
       
         #endregion
