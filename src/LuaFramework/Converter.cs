@@ -136,15 +136,15 @@ namespace LuaFramework
 		//交换64位整数高低位
 		private static long swapByteOrder(long value)
 		{
-			ulong num = (ulong)value;
-			return (long)((num >> 56 & 255UL) |
-			(num >> 40 & 65280UL) |
-			(num >> 24 & 16711680UL) |
-			(num >> 8 & 4278190080UL) |
-			(num << 8 & 1095216660480UL) |
-			(num << 24 & 280375465082880UL) |
-			(num << 40 & 71776119061217280UL) |
-			(num << 56 & 18374686479671623680UL));
+			ulong bits = (ulong)value;
+			return (long)((bits >> 56 & 255UL) |
+			(bits >> 40 & 65280UL) |
+			(bits >> 24 & 16711680UL) |
+			(bits >> 8 & 4278190080UL) |
+			(bits << 8 & 1095216660480UL) |
+			(bits << 24 & 280375465082880UL) |
+			(bits << 40 & 71776119061217280UL) |
+			(bits << 56 & 18374686479671623680UL));
 		}
 
 		//交换16位整数高低位

@@ -207,11 +207,11 @@ namespace LuaFramework
         }
         public void setHideWXLoginBtn(int _id)
         {
-            int isWx = Util.GetPackageState();
+            int packageState = Util.GetPackageState();
 
             // Auto-logins through WeChat only when _id is not 1, the package state is not 3 and a
             // saved uid exists; otherwise the login panel stays as it is.
-            if (_id != 1 && (isWx != 3) && (PlayerPrefs.GetInt("sy_sudoku_uid") > 0))
+            if (_id != 1 && (packageState != 3) && (PlayerPrefs.GetInt("sy_sudoku_uid") > 0))
             {
                 // ImmediateLogin treats 0 as the WeChat path.
                 PlayerPrefs.SetInt("sy_sudoku_isWx", 0);

@@ -317,13 +317,13 @@ namespace LuaFramework
                 yield break;
             }
 
-            string formdata = PlayerPrefs.GetString("renvonor_Sudoku_Vec", Application.version);
-            if (String.IsNullOrEmpty(formdata)) formdata = "0.0";
+            string savedVersion = PlayerPrefs.GetString("renvonor_Sudoku_Vec", Application.version);
+            if (String.IsNullOrEmpty(savedVersion)) savedVersion = "0.0";
             string cVer = Application.version;
             is_updatares = false;
-            if (!string.Equals(cVer, formdata))
+            if (!string.Equals(cVer, savedVersion))
             {
-                string[] ver = formdata.Split('.');
+                string[] ver = savedVersion.Split('.');
                 string[] cver = cVer.Split('.');
 
                 int major = int.Parse(ver[0]);
@@ -332,18 +332,18 @@ namespace LuaFramework
                 int cminor = int.Parse(cver[1]);
                 if (cmajor > major)
                 {
-                    formdata = cVer;
+                    savedVersion = cVer;
                     is_updatares = true;
                     PlayerPrefs.SetString("renvonor_Sudoku_Vec", cVer);
                 }
                 else if (cminor > minor)
                 {
-                    formdata = cVer;
+                    savedVersion = cVer;
                     is_updatares = true;
                     PlayerPrefs.SetString("renvonor_Sudoku_Vec", cVer);
                 }
             }
-            string version = formdata.Substring(formdata.LastIndexOf('.') + 1);
+            string version = savedVersion.Substring(savedVersion.LastIndexOf('.') + 1);
 
             WWWForm form = new WWWForm();
             form.AddField("version", int.Parse(version));   //当前版本

@@ -37,9 +37,9 @@ namespace LuaFramework
                             HttpWebRequest hr = WebRequest.Create(url) as HttpWebRequest;
                             hr.AddRange((int)FileLength);
                             using Stream stream = hr.GetResponse().GetResponseStream();
-                            byte[] array = new byte[16384];
-                            var num = stream.Read(array, 0, array.Length);
-                            while (num > 0)
+                            byte[] buffer = new byte[16384];
+                            var readCount = stream.Read(buffer, 0, buffer.Length);
+                            while (readCount > 0)
                             {
                                 if (!isRunning) break;
                                 var now = DateTime.Now;
@@ -49,11 +49,11 @@ namespace LuaFramework
                                     HttpDownLoadManager.DownLoadError = true;
                                     break;
                                 }
-                                fs.Write(array, 0, num);
-                                FileLength += num;
-                                num = stream.Read(array, 0, array.Length);
+                                fs.Write(buffer, 0, readCount);
+                                FileLength += readCount;
+                                readCount = stream.Read(buffer, 0, buffer.Length);
                             }
-                            if (num <= 0 && FileLength < TotalLength && FileLength > 0) HttpDownLoadManager.DownLoadError = true;
+                            if (readCount <= 0 && FileLength < TotalLength && FileLength > 0) HttpDownLoadManager.DownLoadError = true;
                             stream.Close();
                             stream.Dispose();
                         }

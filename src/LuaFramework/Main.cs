@@ -29,7 +29,7 @@ namespace LuaFramework
 
         int newTime = 0;
 
-        float temp_count = 0;
+        float firstPressTime = 0;
         bool is_timing = false;
 
         /// <summary>
@@ -43,12 +43,12 @@ namespace LuaFramework
             {          
                 if(!is_timing)
                 {
-                    temp_count = Time.time;
+                    firstPressTime = Time.time;
                     is_timing = true;
                 }
                 else
                 {
-                    if(Time.time - temp_count <= 4)
+                    if(Time.time - firstPressTime <= 4)
                     {
                         WarnBoxPanel.Instance.showCSWarnBox("提示", "是否退出游戏？", true,
                             () =>
@@ -58,13 +58,13 @@ namespace LuaFramework
                             },
                            () =>
                            {
-                               temp_count = 0;
+                               firstPressTime = 0;
                                is_timing = false;
                            }, true);
                     }
                     else
                     {
-                        temp_count = Time.time;
+                        firstPressTime = Time.time;
                     }
                 }
             }
