@@ -45,8 +45,7 @@ public class SDKManager : Manager
     /// </summary>
     public bool Isinstall_WX()
     {
-        bool result = JO.Call<bool>("isWeChatAppInstalled");
-        return result;
+        return JO.Call<bool>("isWeChatAppInstalled");
     }
     // 微信登录
     LuaFunction OnLoginSuccessCallback;
@@ -94,8 +93,8 @@ public class SDKManager : Manager
     {
 
 
-        bool a = Isinstall_WX();
-        if (a) { 
+        bool installed = Isinstall_WX();
+        if (installed) { 
 
         if (sendtextcallback != null) //设置过拉起微信回调，赋值
         {
@@ -170,8 +169,8 @@ public class SDKManager : Manager
     public void WxShare(string url, string title, string uid, string Bid, string itemIndex, string func = "None", LuaFunction ShareSuccessCallback = null, string shareType = null)
     {
 
-        bool a = Isinstall_WX();
-        if (a) { 
+        bool installed = Isinstall_WX();
+        if (installed) { 
 
         if (ShareSuccessCallback != null) //设置过拉起微信回调，赋值
         {
@@ -192,8 +191,8 @@ public class SDKManager : Manager
     {
 
 
-        bool a = Isinstall_WX();
-        if (a)
+        bool installed = Isinstall_WX();
+        if (installed)
         {
             if (ShareSuccessCallback != null) //设置过拉起微信回调，赋值
             {

@@ -212,16 +212,16 @@ public class ScreenShots : MonoBehaviour
 
     void Capturecamera()
     {
-        Rect rect2 = this.rect.rect;
+        Rect shotRect = this.rect.rect;
         // Picture size follows rect in whole pixels, so 720.6 x 1280 becomes 720 x 1280.
-        RenderTexture renderTexture = new RenderTexture(((int)rect2.width), ((int)rect2.height), 0);
+        RenderTexture renderTexture = new RenderTexture(((int)shotRect.width), ((int)shotRect.height), 0);
         camera.targetTexture = renderTexture;
         camera.Render();
         // ReadPixels copies from the active render texture, so this must come after Render and
         // before the read.
         RenderTexture.active = renderTexture;
-        Texture2D texture2D = new Texture2D(((int)rect2.width), ((int)rect2.height), TextureFormat.RGB24, false);
-        texture2D.ReadPixels(new Rect(0f, 0f, (int)rect2.width, (int)rect2.height), 0, 0);
+        Texture2D texture2D = new Texture2D(((int)shotRect.width), ((int)shotRect.height), TextureFormat.RGB24, false);
+        texture2D.ReadPixels(new Rect(0f, 0f, (int)shotRect.width, (int)shotRect.height), 0, 0);
         texture2D.Apply();
         // Unbind before Destroy so neither the camera nor the active target is left pointing at
         // the freed texture.
