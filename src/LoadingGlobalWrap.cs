@@ -36,11 +36,11 @@ public class LoadingGlobalWrap
 			}
 			else if (num == 3)
 			{
-				LoadingGlobal loadingGlobal2 = (LoadingGlobal)ToLua.CheckObject<LoadingGlobal>(L, 1);
-				string name2 = ToLua.CheckString(L, 2);
+				LoadingGlobal loadingGlobal = (LoadingGlobal)ToLua.CheckObject<LoadingGlobal>(L, 1);
+				string name = ToLua.CheckString(L, 2);
 				// A non-function third argument raises a Lua error before any scene load starts.
 				LuaFunction callbackFuc = ToLua.CheckLuaFunction(L, 3);
-				loadingGlobal2.loadScene(name2, callbackFuc);
+				loadingGlobal.loadScene(name, callbackFuc);
 				result = 0;
 			}
 			else

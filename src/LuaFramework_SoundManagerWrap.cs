@@ -168,10 +168,10 @@ public class LuaFramework_SoundManagerWrap
 			}
 			else if (num == 3)
 			{
-				global::LuaFramework.SoundManager soundManager2 = (global::LuaFramework.SoundManager)ToLua.CheckObject<global::LuaFramework.SoundManager>(L, 1);
-				string name2 = ToLua.CheckString(L, 2);
+				global::LuaFramework.SoundManager soundManager = (global::LuaFramework.SoundManager)ToLua.CheckObject<global::LuaFramework.SoundManager>(L, 1);
+				string name = ToLua.CheckString(L, 2);
 				LuaFunction luaFunc = ToLua.CheckLuaFunction(L, 3);
-				soundManager2.PlayEffectSound(name2, luaFunc);
+				soundManager.PlayEffectSound(name, luaFunc);
 				result = 0;
 			}
 			else

@@ -77,26 +77,26 @@ public class WarnBoxPanelWrap
 
             if (num == 6)
 			{
-				WarnBoxPanel warnBoxPanel2 = (WarnBoxPanel)ToLua.CheckObject<WarnBoxPanel>(L, 1);
+				WarnBoxPanel warnBoxPanel = (WarnBoxPanel)ToLua.CheckObject<WarnBoxPanel>(L, 1);
 				string msg = ToLua.CheckString(L, 2);
 				string title = ToLua.CheckString(L, 3);
 				bool icon = LuaDLL.luaL_checkboolean(L, 4);
 				Action arg2 = (Action)ToLua.CheckDelegate<Action>(L, 5);
 				Action arg3 = (Action)ToLua.CheckDelegate<Action>(L, 6);
-				warnBoxPanel2.showCSWarnBox(msg, title, icon, arg2, arg3, false);
+				warnBoxPanel.showCSWarnBox(msg, title, icon, arg2, arg3, false);
 				result = 0;
 			}
 			else
             if (num == 7)
             {
-                WarnBoxPanel warnBoxPanel2 = (WarnBoxPanel)ToLua.CheckObject<WarnBoxPanel>(L, 1);
+                WarnBoxPanel warnBoxPanel = (WarnBoxPanel)ToLua.CheckObject<WarnBoxPanel>(L, 1);
                 string msg = ToLua.CheckString(L, 2);
                 string title = ToLua.CheckString(L, 3);
                 bool icon = LuaDLL.luaL_checkboolean(L, 4);
                 Action arg2 = (Action)ToLua.CheckDelegate<Action>(L, 5);
                 Action arg3 = (Action)ToLua.CheckDelegate<Action>(L, 6);
                 bool isEnd = LuaDLL.luaL_checkboolean(L, 7);
-                warnBoxPanel2.showCSWarnBox(msg, title, icon, arg2, arg3, isEnd);
+                warnBoxPanel.showCSWarnBox(msg, title, icon, arg2, arg3, isEnd);
                 result = 0;
             }
             else
